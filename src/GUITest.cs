@@ -20,9 +20,9 @@ public class GUITest : MonoBehaviour {
     // Update is called once per frame
     void Update () {
  
-        showCoutnImage();
+        showCountImage();
 	}
-    void showCoutnImage()
+    void showCountImage()
     {
         if (counter)
         {
