@@ -8,7 +8,7 @@ public class GUITest : MonoBehaviour {
     public GameObject stGreen;
 
     int Timer;
-    bool counter = true;
+    bool readyToCount = true;
 
     // Use this for initialization
     void Start () {
@@ -24,11 +24,11 @@ public class GUITest : MonoBehaviour {
 	}
     void showCountImage()
     {
-        if (counter)
+        if (readyToCount)
         {
             // Clearing the flag first stops a coroutine starting every frame; each one re-arms it
             // a second later, so Timer rises once per second.
-            counter = false;
+            readyToCount = false;
             StartCoroutine(timer());
             // Past 3 Timer keeps rising, so all three lights stay on.
             Timer = Timer + 1;
@@ -55,6 +55,6 @@ public class GUITest : MonoBehaviour {
     {
 
         yield return new WaitForSeconds(1.0f);
-        counter = true;
+        readyToCount = true;
     }
 }
