@@ -19,7 +19,7 @@ public class ClickButtons : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		false_the_things ();
+		resetMenu ();
 		// Resets the stored choice to car 1 on every menu load, so the arrow scripts always start
 		// stepping from the first car.
 		PlayerPrefs.SetInt("car",1);
@@ -34,7 +34,7 @@ public class ClickButtons : MonoBehaviour {
 	/// Hides the pressed versions (slots 3 to 5) of the three buttons and shows only the main
 	/// screen.
 	/// </summary>
-	void false_the_things()
+	void resetMenu()
 	{
 		for (int i =3; i<6; i++)
 		{
